@@ -55,7 +55,8 @@ public class ChatNetwork : NetworkBehaviour
         }
         else
         {
-            HandlerClientRpc(message, id);
+            DestroyImmediate(transform.Find("Message(Clone)").gameObject);
+            istantiateServerRpc(id, message);
         }
     }
     [ClientRpc]

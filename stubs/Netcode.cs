@@ -1,7 +1,4 @@
 // Stands in for Netcode for GameObjects.
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using UnityEngine;
 
 namespace Unity.Netcode;

@@ -1,7 +1,4 @@
 // Stands in for the Unity player and the scene.
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using TMPro;
 using Unity.Netcode;

@@ -1,7 +1,4 @@
 // Stands in for the Unity engine.
-using System;
-using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine;
 
@@ -22,6 +19,7 @@ public class Object
     }
 
     public static void Destroy(GameObject obj, float t) => obj.destroyAt = Math.Min(obj.destroyAt, Time.time + t);
+    public static void DestroyImmediate(GameObject obj) => GameObject.scene.Remove(obj);
 }
 
 public class GameObject : Object

@@ -41,11 +41,11 @@ public class JobTests
     [Fact]
     public void ShowsOneBubbleForFourSeconds()
     {
-        var lines = Run("-start-host", "hello\n<b>hi</b>\n\n\n\nagain\n");
+        var lines = Run("-start-host", "hello\n<b>hi</b>\n\n\n\n\nagain\n");
         Assert.EndsWith(") hello", lines[4]);
         Assert.EndsWith(") <b>hi</b>", lines[6]);
-        Assert.Equal(lines[6], lines[10]);
-        Assert.EndsWith(")", lines[12]);
-        Assert.EndsWith(") again", lines[14]);
+        Assert.Equal(lines[6], lines[12]);
+        Assert.EndsWith(")", lines[14]);
+        Assert.EndsWith(") again", lines[16]);
     }
 }
